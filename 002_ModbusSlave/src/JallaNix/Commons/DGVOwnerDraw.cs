@@ -1,0 +1,10 @@
+using System.Windows.Forms;
+
+namespace JallaNix.Commons
+{
+    /// <summary>
+    /// Callback for custom-painting grid cells, using the standard sender-plus-arguments event
+    /// shape.
+    /// </summary>
+    public delegate void CellOwnerDrawEventHandler(object sender, DGVCellDrawingEventArgs e);
+}
