@@ -46,8 +46,8 @@ namespace ElmeVia.Forms
                 {
                     return;
                 }
-                var rxValue = MainProgram.rxData.Split(",");
-                var txValue = MainProgram.txData.Split(",");
+                var rxValue = MainProgram.rxData.Split(',');
+                var txValue = MainProgram.txData.Split(',');
                         
                 string rx = "Rx: ";
                 string tx = "Tx: ";

@@ -251,6 +251,7 @@ namespace ElmeVia.Forms
             {
                 ConnectionLabel.Visible = false;
             }
+            AutoTimer.Start();
         }
         void SetDoubleBuffer(Control control, bool DuobleBuffered)
         {
@@ -281,7 +282,7 @@ namespace ElmeVia.Forms
                             item2.IsRunning = false;
 
                     }
-                    if (main.ActiveMdiChild.Name.Equals(((Control)item).Name))
+                    if (item == this)
                     {
                         MonitoringFormList.Remove(item);
                         break;
@@ -324,7 +325,11 @@ namespace ElmeVia.Forms
 
         public void  AutoTimer_Tick(object sender, EventArgs e)
         {
-            
+            foreach (MonitoringSlave monitoringSlave in MainProgram.monitoringSlaves)
+            {
+                if (monitoringSlave.name == ((Control)this).Name)
+                    MainProgram.UpdateMonitoringTextBox(monitoringSlave, this);
+            }
         }
 
         private void MonitoringGridView_CellMouseDoubleClick(object sender, DataGridViewCellMouseEventArgs e)

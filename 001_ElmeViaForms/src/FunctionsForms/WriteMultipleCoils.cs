@@ -73,6 +73,7 @@ namespace ElmeVia.Forms.FunctionsForms
                     else Coiles[i] = false;
                 }
                 // Element i is written to StartingAddress + i.
+                Commons.MainProgram.modbusClient.UnitIdentifier = (byte)slaveId;
                 Commons.MainProgram.modbusClient.WriteMultipleCoils(StartingAddress, Coiles);
             }
             catch (Exception ex)

@@ -76,6 +76,7 @@ namespace ElmeVia.Forms.FunctionsForms
                     int value = int.Parse(tex.Substring(index + 1));
                     Values[i] = value;
                 }
+                Commons.MainProgram.modbusClient.UnitIdentifier = (byte)slaveId;
                 Commons.MainProgram.modbusClient.WriteMultipleRegisters(StartingAddress, Values);
             }
             catch (Exception ex)

@@ -1,8 +1,8 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using JallaNix.Commons;
-using JallaNix.Forms;
+using ElmeVia.Commons;
+using ElmeVia.Forms;
 using ElroRex;
 
 namespace ModbusSlave
@@ -33,7 +33,7 @@ namespace ModbusSlave
             {
                 // If either start call throws, IsRunning stays true and the dialog stays visible
                 // while the error is logged.
-                MainProgram.IsRunning = true;
+                ReadWriteDefinitionForm.isRunning = true;
                 MainProgram.StartReadData();
                 MainProgram.StartWriteData();
                 this.Hide();
@@ -51,11 +51,11 @@ namespace ModbusSlave
             {
                 // SingleOrDefault throws if more than one MainForm is open; the catch logs it.
                 main = (MainForm)Application.OpenForms.OfType<MainForm>().SingleOrDefault();
-                foreach (MonitoringForm item in main.MonitoringFormList)
+                foreach (MonitoringSlave item in MainProgram.monitoringSlaves)
                 {
                     // ActiveMdiChild is null when no child is active, so this throws and nothing
                     // is updated. Only the first window with a matching name is changed.
-                    if (item.Name == main.ActiveMdiChild.Name)
+                    if (item.name == main.ActiveMdiChild.Name)
                     {
                         // Stores the whole display text, e.g. "03 Holding Register (4x)", not just
                         // the function code.
@@ -75,14 +75,14 @@ namespace ModbusSlave
             try
             {
                 main = (MainForm)Application.OpenForms.OfType<MainForm>().SingleOrDefault();
-                foreach (MonitoringForm item in main.MonitoringFormList)
+                foreach (MonitoringSlave item in MainProgram.monitoringSlaves)
                 {
-                    if (item.Name == main.ActiveMdiChild.Name)
+                    if (item.name == main.ActiveMdiChild.Name)
                     {
                         // Parse throws on empty, non-numeric or out-of-range text, such as a box
                         // cleared mid-edit; the window keeps its previous value and the error is
                         // logged.
-                        item.slaveId = Int32.Parse(SlaveID_txt.Text);
+                        item.SlaveId = Int32.Parse(SlaveID_txt.Text);
                         break;
                     }
                 }
@@ -99,9 +99,9 @@ namespace ModbusSlave
             try
             {
                 main = (MainForm)Application.OpenForms.OfType<MainForm>().SingleOrDefault();
-                foreach (MonitoringForm item in main.MonitoringFormList)
+                foreach (MonitoringSlave item in MainProgram.monitoringSlaves)
                 {
-                    if (item.Name == main.ActiveMdiChild.Name)
+                    if (item.name == main.ActiveMdiChild.Name)
                     {
                         // Bad text leaves the previous address, as with the slave ID.
                         item.address = Int32.Parse(Address_txt.Text);
@@ -120,9 +120,9 @@ namespace ModbusSlave
             try
             {
                 main = (MainForm)Application.OpenForms.OfType<MainForm>().SingleOrDefault();
-                foreach (MonitoringForm item in main.MonitoringFormList)
+                foreach (MonitoringSlave item in MainProgram.monitoringSlaves)
                 {
-                    if (item.Name == main.ActiveMdiChild.Name)
+                    if (item.name == main.ActiveMdiChild.Name)
                     {
                         // Bad text leaves the previous quantity, as with the slave ID.
                         item.quantity = Int32.Parse(Quantity_txt.Text);

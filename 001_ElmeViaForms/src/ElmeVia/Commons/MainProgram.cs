@@ -99,6 +99,7 @@ namespace ElmeVia.Commons
 					modbusClient.Port = Port;
 					modbusClient.ConnectionTimeout = ConnectionTimeout;
 					modbusClient.SerialPort = null;
+					modbusClient.UDPFlag = false;
 				}
 
 				//for UDP/IP
@@ -107,6 +108,7 @@ namespace ElmeVia.Commons
 					modbusClient.IPAddress = IPAddress;
 					modbusClient.Port = Port;
 					modbusClient.ConnectionTimeout = ConnectionTimeout;
+					modbusClient.SerialPort = null;
 					modbusClient.UDPFlag = true;
 				}
 
@@ -203,6 +205,7 @@ namespace ElmeVia.Commons
 					int Address = monitoringSlave.address;
 					int Quantity = monitoringSlave.quantity;
 					string Function = monitoringSlave.function;
+					modbusClient.UnitIdentifier = (byte)monitoringSlave.SlaveId;
 
 					foreach (MonitoringForm monitoringForm in MonitoringForm.MonitoringFormList)
 					{
@@ -210,24 +213,26 @@ namespace ElmeVia.Commons
 						{
 							if (Function.Contains("01"))
 							{
-								// One request is sent per address, and the grid row index equals
-								// the address. The grid must therefore hold rows 0 to
-								// Address+Quantity-1, or the row lookup throws and the rest of
-								// this pass is skipped. Example: Address=10 and Quantity=3 reads
-								// addresses 10, 11 and 12 into rows 10, 11 and 12.
+								// One request is sent per address, and row 0 of the grid holds
+								// the first address. Example: Address=10 and Quantity=3 reads
+								// addresses 10, 11 and 12 into rows 0, 1 and 2.
 								for (int i = Address; i < Address + Quantity; i++)
 								{
 									bool[] result = modbusClient.ReadCoils(i, 1);
 									int res = Convert.ToInt32(result[0]);
 
-									monitoringForm.MonitoringGridView.Rows[i].Cells[2].Value = res;
-									// txData and rxData hold the last frame text set by the send
-									// and receive handlers.
-									monitoringForm.MonitoringGridView.Rows[i].Cells[6].Value = txData;
-									monitoringForm.MonitoringGridView.Rows[i].Cells[7].Value = rxData;
-									// This reformats every row of the grid after each single read,
-									// not only row i.
-									FormatData(monitoringForm);
+									// The grid belongs to the window's thread, so it is updated there.
+									monitoringForm.Invoke((MethodInvoker)delegate
+									{
+										monitoringForm.MonitoringGridView.Rows[i - Address].Cells[2].Value = res;
+										// txData and rxData hold the last frame text set by the send
+										// and receive handlers.
+										monitoringForm.MonitoringGridView.Rows[i - Address].Cells[6].Value = txData;
+										monitoringForm.MonitoringGridView.Rows[i - Address].Cells[7].Value = rxData;
+										// This reformats every row of the grid after each single read,
+										// not only row i.
+										FormatData(monitoringForm);
+									});
 								}
 								// Only the first form whose name matches is served.
 								break;
@@ -240,10 +245,13 @@ namespace ElmeVia.Commons
 									bool[] result = modbusClient.ReadDiscreteInputs(i, 1);
 									int res = Convert.ToInt32(result[0]);
 
-									monitoringForm.MonitoringGridView.Rows[i].Cells[2].Value = res;
-									monitoringForm.MonitoringGridView.Rows[i].Cells[6].Value = txData;
-									monitoringForm.MonitoringGridView.Rows[i].Cells[7].Value = rxData;
-									FormatData(monitoringForm);
+									monitoringForm.Invoke((MethodInvoker)delegate
+									{
+										monitoringForm.MonitoringGridView.Rows[i - Address].Cells[2].Value = res;
+										monitoringForm.MonitoringGridView.Rows[i - Address].Cells[6].Value = txData;
+										monitoringForm.MonitoringGridView.Rows[i - Address].Cells[7].Value = rxData;
+										FormatData(monitoringForm);
+									});
 								}
 								break;
 							}
@@ -252,10 +260,13 @@ namespace ElmeVia.Commons
 								for (int i = Address; i < Address + Quantity; i++)
 								{
 									int[] result = modbusClient.ReadHoldingRegisters(i, 1);
-									monitoringForm.MonitoringGridView.Rows[i].Cells[2].Value = result[0];
-									monitoringForm.MonitoringGridView.Rows[i].Cells[6].Value = txData;
-									monitoringForm.MonitoringGridView.Rows[i].Cells[7].Value = rxData;
-									FormatData(monitoringForm);
+									monitoringForm.Invoke((MethodInvoker)delegate
+									{
+										monitoringForm.MonitoringGridView.Rows[i - Address].Cells[2].Value = result[0];
+										monitoringForm.MonitoringGridView.Rows[i - Address].Cells[6].Value = txData;
+										monitoringForm.MonitoringGridView.Rows[i - Address].Cells[7].Value = rxData;
+										FormatData(monitoringForm);
+									});
 								}
 								break;
 							}
@@ -265,10 +276,13 @@ namespace ElmeVia.Commons
 								for (int i = Address; i < Address + Quantity; i++)
 								{
 									int[] result = modbusClient.ReadInputRegisters(i, 1);
-									monitoringForm.MonitoringGridView.Rows[i].Cells[2].Value = result[0];
-									monitoringForm.MonitoringGridView.Rows[i].Cells[6].Value = txData;
-									monitoringForm.MonitoringGridView.Rows[i].Cells[7].Value = rxData;
-									FormatData(monitoringForm);
+									monitoringForm.Invoke((MethodInvoker)delegate
+									{
+										monitoringForm.MonitoringGridView.Rows[i - Address].Cells[2].Value = result[0];
+										monitoringForm.MonitoringGridView.Rows[i - Address].Cells[6].Value = txData;
+										monitoringForm.MonitoringGridView.Rows[i - Address].Cells[7].Value = rxData;
+										FormatData(monitoringForm);
+									});
 								}
 								break;
 							}
@@ -295,6 +309,7 @@ namespace ElmeVia.Commons
 					int Address = monitoringSlave.address;
 					quantity = monitoringSlave.quantity;
 					string Function = monitoringSlave.function;
+					modbusClient.UnitIdentifier = (byte)monitoringSlave.SlaveId;
 					main = Application.OpenForms.OfType<MainForm>().SingleOrDefault();
 					foreach (MonitoringForm monitoringForm in MonitoringForm.MonitoringFormList)
 					{
@@ -335,7 +350,7 @@ namespace ElmeVia.Commons
 									// so the device gets the shown value and the toggled value
 									// goes out on the next pass. Example: true is shown and sent
 									// now, and false is shown and sent on the next pass.
-									monitoringForm.MonitoringGridView.Rows[cell.RowIndex].Cells[5].Value = Convert.ToInt32(cell.CurrntValue);
+									monitoringForm.Invoke((MethodInvoker)delegate { monitoringForm.MonitoringGridView.Rows[cell.RowIndex].Cells[5].Value = Convert.ToInt32(cell.CurrntValue); });
 									if (cell.IsAutoChanged == true)
 									{
 										cell.PreviousValue = cell.CurrntValue;
@@ -364,7 +379,7 @@ namespace ElmeVia.Commons
 									// As with the coils, the current value is shown and sent
 									// before the increment. Example: 5 is shown and sent now, and
 									// 6 on the next pass.
-									monitoringForm.MonitoringGridView.Rows[cell.RowIndex].Cells[5].Value = cell.CurrntValue.ToString();
+									monitoringForm.Invoke((MethodInvoker)delegate { monitoringForm.MonitoringGridView.Rows[cell.RowIndex].Cells[5].Value = cell.CurrntValue.ToString(); });
 									if (cell.IsAutoIncrement == true)
 									{
 										cell.PreviousValue = cell.CurrntValue;
@@ -377,12 +392,10 @@ namespace ElmeVia.Commons
 								{
 									string strValue = monitoringForm.MonitoringGridView.Rows[i].Cells[5].EditedFormattedValue.ToString();
 									int intValue = GlobalFunctions.ConvertToInt(strValue);
-									// Each row is sent with its own single-register request at
-									// address i, counted from zero.
-									modbusClient.WriteSingleRegister(i, intValue);
 									arrayOfItem[i] = intValue;
 
 								}
+								modbusClient.WriteMultipleRegisters(intAddress, arrayOfItem);
 							}
 						}
 						// This 100 ms pause happens for every form, including forms that do not

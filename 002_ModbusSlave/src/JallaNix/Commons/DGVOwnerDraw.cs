@@ -1,4 +1,5 @@
 using System.Windows.Forms;
+using ElmeVia.Commons;
 
 namespace JallaNix.Commons
 {

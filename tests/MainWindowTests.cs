@@ -1,0 +1,301 @@
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using ElmeVia.Commons;
+using ElmeVia.Forms;
+using ElmeVia.Forms.FunctionsForms;
+using ElmeVia.Forms.PopUpForms;
+using ModbusSlave;
+using Xunit;
+
+namespace ElmeVia.Tests
+{
+    public class MainWindowTests : ProgramDriver
+    {
+        [Fact]
+        public void NewWindowAndConnectPollHoldingRegistersIntoRawValue()
+        {
+            string port = StartDevice();
+            Client(port).WriteMultipleRegisters(0, new[] { 11, 12, 13, 14, 15, 16, 17, 18, 19, -20 });
+            MonitoringForm window = NewWindow();
+
+            Connect("ModBus TCP/IP", port);
+
+            Assert.True(ConnectionForm.IsConnected);
+            Assert.True(Pump(() => Cell(window, 9, 2) == "-20", 5000));
+            Assert.Equal("11", Cell(window, 0, 2));
+            Assert.StartsWith("Tx-> ", Cell(window, 0, 6));
+            Assert.True(Pump(() => window.Monitoring_textBox.Text.Contains("ID=1") && window.Monitoring_textBox.Text.Contains("F=03"), 3000));
+        }
+
+        [Fact]
+        public void ReadWriteDefinitionReadsAnotherFunctionAndRange()
+        {
+            string port = StartDevice();
+            Client(port).WriteMultipleCoils(5, new[] { true, false, true, true });
+            MonitoringForm window = NewWindow();
+            Connect("ModBus TCP/IP", port);
+
+            Define("01 Read Coils (0x)", 5, 4);
+
+            Assert.True(Pump(() => Cell(window, 3, 2) == "1", 5000));
+            Assert.Equal(4, window.MonitoringGridView.RowCount);
+            Assert.Equal(new[] { "5", "6", "7", "8" }, Enumerable.Range(0, 4).Select(row => Cell(window, row, 0)));
+            Assert.Equal(new[] { "1", "0", "1", "1" }, Enumerable.Range(0, 4).Select(row => Cell(window, row, 2)));
+        }
+
+        [Fact]
+        public void SlaveDefinitionChangesTheUnitOfTheActiveWindow()
+        {
+            string port = StartDevice(unit: 7);
+            Client(port, 7).WriteSingleRegister(2, 4242);
+            MonitoringForm window = NewWindow();
+            WhenShown<SlaveDefinitionForm>(form =>
+            {
+                Find(form, "SlaveID_txt").Text = "7";
+                ((Button)Find(form, "OK_button")).PerformClick();
+            });
+            Menu("Setup", "Slave Definition...");
+            Assert.Equal(7, MainProgram.monitoringSlaves.Single().SlaveId);
+
+            Connect("ModBus TCP/IP", port);
+
+            Assert.True(Pump(() => Cell(window, 2, 2) == "4242", 5000));
+        }
+
+        [Fact]
+        public void WriteSingleRegisterReachesTheDevice()
+        {
+            string port = StartDevice();
+            MonitoringForm window = NewWindow();
+            Connect("ModBus TCP/IP", port);
+            Define("06 Write Single Register", 3, 1);
+
+            window.MonitoringGridView.Rows[0].Cells[5].Value = "1234";
+
+            Assert.True(Pump(() => Client(port).ReadHoldingRegisters(3, 1)[0] == 1234, 5000));
+        }
+
+        [Fact]
+        public void DisplayFormatChangesTheOrderedValue()
+        {
+            string port = StartDevice();
+            Client(port).WriteMultipleRegisters(0, new[] { 1, 2 });
+            MonitoringForm window = NewWindow();
+            Connect("ModBus TCP/IP", port);
+
+            Menu("Display", "Long AB CD");
+
+            Assert.False(main.signedToolStripMenuItem.Checked);
+            Assert.True(main.longABCDToolStripMenuItem.Checked);
+            Assert.True(Pump(() => Cell(window, 0, 3) == "131073", 5000));
+            Assert.Equal("--", Cell(window, 1, 3));
+        }
+
+        [Fact]
+        public void DisconnectStopsThePoll()
+        {
+            string port = StartDevice();
+            MonitoringForm window = NewWindow();
+            Connect("ModBus TCP/IP", port);
+            Assert.True(Pump(() => Cell(window, 0, 6) != "", 5000));
+
+            Menu("Connection", "Disconnect");
+            Pump(() => false, 1500);
+            Client(port).WriteSingleRegister(0, 99);
+
+            Assert.False(ConnectionForm.IsConnected);
+            Assert.False(MainProgram.modbusClient.Connected);
+            Assert.False(Pump(() => Cell(window, 0, 2) == "99", 2500));
+            Assert.True(window.ConnectionLabel.Visible);
+        }
+
+        [Fact]
+        public void FailedConnectLeavesIsConnectedFalse()
+        {
+            NewWindow();
+            WhenShown<Form>(messageBox => messageBox.Close(), form => form.Modal && !(form is ConnectionForm));
+
+            Connect("ModBus TCP/IP", "1", "300");
+
+            Assert.False(ConnectionForm.IsConnected);
+            Assert.False(MainProgram.modbusClient.Connected);
+        }
+
+        [Fact]
+        public void ConnectWithABadNumberDoesNotConnect()
+        {
+            string port = StartDevice();
+            int previousPort = MainProgram.Port;
+            WhenShown<ConnectionForm>(form =>
+            {
+                Find(form, "Port_txt").Text = port + "x";
+                Click(form, "OK_btn");
+                Assert.True(form.Visible);
+                Click(form, "Cancel_btn");
+            });
+            Menu("Connection", "Connect...");
+
+            Assert.False(MainProgram.modbusClient.Connected);
+            Assert.Equal(previousPort, MainProgram.Port);
+        }
+
+        [Fact]
+        public void ClosingTheLastWindowDisablesItsItems()
+        {
+            MonitoringForm first = NewWindow();
+            MonitoringForm second = NewWindow();
+            Assert.NotEqual(((Control)first).Name, ((Control)second).Name);
+
+            second.Close();
+            Pump(() => false, 100);
+            Assert.True(main.MainMenuStrip.Items.OfType<ToolStripMenuItem>().Single(item => item.Text == "&Edit").Enabled);
+            first.Close();
+            Pump(() => false, 100);
+
+            Assert.False(main.MainMenuStrip.Items.OfType<ToolStripMenuItem>().Single(item => item.Text == "&Edit").Enabled);
+        }
+
+        [Fact]
+        public void WriteMultipleCoilsReachesTheDevice()
+        {
+            string port = StartDevice();
+            Connect("ModBus TCP/IP", port);
+            Menu("Functions", "Write Multiple Coils...");
+            WriteMultipleCoils form = Application.OpenForms.OfType<WriteMultipleCoils>().Single();
+
+            Find(form, "Address_textBox").Text = "20";
+            Find(form, "Quantity_textBox").Text = "3";
+            ((CheckedListBox)Find(form, "CoilsListBox")).SetItemChecked(1, true);
+            Click(form, "OK_btn");
+
+            Assert.Equal(new[] { false, true, false }, Client(port).ReadCoils(20, 3));
+        }
+
+        [Fact]
+        public void WriteMultipleRegistersTakesTheEditedValue()
+        {
+            string port = StartDevice();
+            Connect("ModBus TCP/IP", port);
+            Menu("Functions", "Write Multiple Registers...");
+            WriteMultipleRegister form = Application.OpenForms.OfType<WriteMultipleRegister>().Single();
+            Find(form, "Address_textBox").Text = "30";
+            Find(form, "Quantity_textBox").Text = "2";
+            form.RegistersListBox.SelectedIndex = 1;
+
+            WhenShown<EnterValueForm>(edit =>
+            {
+                Find(edit, "Value_textBox").Text = "-7";
+                Click(edit, "OK_btn");
+            });
+            Click(form, "Edit_btn");
+            Click(form, "OK_btn");
+
+            Assert.Equal(new[] { 0, -7 }, Client(port).ReadHoldingRegisters(30, 2));
+        }
+
+        [Fact]
+        public void EditRegisterPopUpFeedsFunction16()
+        {
+            string port = StartDevice();
+            MonitoringForm window = NewWindow();
+            Connect("ModBus TCP/IP", port);
+            Define("16 Write Multiple Register", 40, 2);
+
+            WhenShown<AutoIncrementForm>(form =>
+            {
+                Find(form, "Value_txt").Text = "77";
+                Click(form, "OK_btn");
+            });
+            DoubleClick(window, 1, 5);
+
+            Assert.True(Pump(() => Client(port).ReadHoldingRegisters(41, 1)[0] == 77, 5000));
+        }
+
+        [Fact]
+        public void EditCoilPopUpFeedsFunction15()
+        {
+            string port = StartDevice();
+            MonitoringForm window = NewWindow();
+            Connect("ModBus TCP/IP", port);
+            Define("15 Write Multiple Coils", 50, 2);
+
+            WhenShown<AutoChangeForm>(form =>
+            {
+                ((RadioButton)Find(form, "On_radioButton")).Checked = true;
+                Click(form, "OK_btn");
+            });
+            DoubleClick(window, 1, 5);
+
+            Assert.True(Pump(() => Client(port).ReadCoils(50, 2).SequenceEqual(new[] { false, true }), 5000));
+        }
+
+        [Fact]
+        public void ScalingFillsTheScaledValue()
+        {
+            MonitoringForm window = NewWindow();
+            WhenShown<ScallingForm>(form =>
+            {
+                form.X2.Text = "10";
+                form.Y2.Text = "100";
+                Click(form, "OK_btn");
+            });
+
+            DoubleClick(window, 2, 2);
+
+            Assert.Equal("10", Cell(window, 2, 4));
+        }
+
+        [Fact]
+        public void CopyThenPasteAWriteValue()
+        {
+            MonitoringForm window = NewWindow();
+            window.MonitoringGridView.Rows[1].Cells[5].Value = "321";
+            window.MonitoringGridView.CurrentCell = window.MonitoringGridView.Rows[1].Cells[5];
+            Menu("Edit", "Copy");
+
+            window.MonitoringGridView.CurrentCell = window.MonitoringGridView.Rows[4].Cells[5];
+            Menu("Edit", "Paste");
+
+            Assert.Equal("321", Cell(window, 4, 5));
+        }
+
+        [Fact]
+        public void CommunicationTrafficShowsTheFrames()
+        {
+            string port = StartDevice();
+            NewWindow();
+            Connect("ModBus TCP/IP", port);
+            Menu("Functions", "Communication Traffic...");
+            CommunicationTrafficForm form = Application.OpenForms.OfType<CommunicationTrafficForm>().Single();
+
+            Assert.True(Pump(() => Find(form, "trafficComm").Text.Contains("Tx-> ") && Find(form, "trafficComm").Text.Contains("Rx<- "), 5000));
+        }
+
+        [Fact]
+        public void LogOkWritesItsFile()
+        {
+            string file = Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "fileName");
+            File.Delete(file);
+            WhenShown<LogForm>(form =>
+            {
+                Click(form, "OK_btn");
+                Click(form, "Cancel_btn");
+            });
+
+            Menu("Setup", "Log...");
+
+            Assert.Equal("Text to be sent to the file ", File.ReadAllLines(file).Single());
+        }
+
+        /// <summary>
+        /// Raises the grid's own CellMouseDoubleClick, as a double click on the cell does.
+        /// </summary>
+        static void DoubleClick(MonitoringForm window, int row, int column)
+        {
+            typeof(DataGridView).GetMethod("OnCellMouseDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(window.MonitoringGridView, new object[] { new DataGridViewCellMouseEventArgs(column, row, 5, 5, new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0)) });
+            Pump(() => false, 50);
+        }
+    }
+}
