@@ -94,6 +94,12 @@ namespace ElmeVia.Tests
             Assert.Throws<InvalidOperationException>(() => client.ReadCoils(0, 1));
         }
 
+        [Fact]
+        public void UnsignedShowsTheRegisterBits()
+        {
+            Assert.Equal("65531", MainProgram.FormatDataMonitoring3("-5", "", "", "", "Unsigned"));
+        }
+
         /// <summary>
         /// Each row gives, for Rval, Rval2, Rval3 and Rval4, the byte indices (low, high) of the
         /// value that make up that register in this byte order.

@@ -648,8 +648,8 @@ namespace ElmeVia.Commons
 						break;
 					//DecUnsigned
 					case "Unsigned":
-						// A negative value throws here, so the cell shows "".
-						ushort UintNum16 = Convert.ToUInt16(Rval);
+						// The register's 16 bits read as unsigned. Example: -5 gives 65531.
+						ushort UintNum16 = unchecked((ushort)Convert.ToInt16(Rval));
 						result = UintNum16.ToString();
 						break;
 					//Hex data from Decimal
