@@ -225,10 +225,13 @@ namespace ElroRex.ALBETRAModBus
             lock (this)
             {
                 if (!Connected) throw new InvalidOperationException("Modbus client is not connected");
+                // RTU frames the PDU with the unit and a CRC; TCP and UDP with the MBAP header.
+                bool rtu = serialStream != null;
                 int pduLength = data == null ? 5 : 6 + data.Length;
-                int offset = serialStream != null ? 1 : 7;
-                byte[] frame = new byte[offset + pduLength + (serialStream != null ? 2 : 0)];
-                if (serialStream != null)
+                int offset = rtu ? 1 : 7;
+                int crcLength = rtu ? 2 : 0;
+                byte[] frame = new byte[offset + pduLength + crcLength];
+                if (rtu)
                 {
                     frame[0] = UnitIdentifier;
                 }
@@ -253,7 +256,7 @@ namespace ElroRex.ALBETRAModBus
                 }
 
                 byte[] reply;
-                if (serialStream != null)
+                if (rtu)
                 {
                     ushort crc = Crc16(frame, frame.Length - 2);
                     frame[frame.Length - 2] = (byte)crc;
@@ -292,9 +295,9 @@ namespace ElroRex.ALBETRAModBus
                 receiveData = reply;
                 ReceiveDataChanged?.Invoke(this);
 
-                if (serialStream != null && Crc16(reply, reply.Length - 2) != (reply[reply.Length - 2] | (reply[reply.Length - 1] << 8)))
+                if (rtu && Crc16(reply, reply.Length - 2) != (reply[reply.Length - 2] | (reply[reply.Length - 1] << 8)))
                     throw new InvalidDataException("Modbus reply has a wrong CRC");
-                byte[] pdu = new byte[reply.Length - offset - (serialStream != null ? 2 : 0)];
+                byte[] pdu = new byte[reply.Length - offset - crcLength];
                 Array.Copy(reply, offset, pdu, 0, pdu.Length);
                 if ((pdu[0] & 0x80) != 0)
                 {
