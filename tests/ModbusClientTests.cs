@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Threading;
+using System.Threading.Tasks;
 using ElmeVia.Commons;
 using ElmeVia.Forms;
 using ElroRex.ALBETRAModBus;
@@ -86,12 +87,27 @@ namespace ElmeVia.Tests
         [Fact]
         public void SilentDeviceAndClosedClientThrow()
         {
-            string port = StartDevice();
-            AlbetraEasyitem client = Client(port, 2);
+            // The running program collects garbage often; that must not keep a request waiting.
+            bool collecting = true;
+            new Thread(() => { while (collecting) { GC.Collect(); Thread.Sleep(20); } }) { IsBackground = true }.Start();
+            try
+            {
+                foreach (string transport in new[] { "tcp", "udp" })
+                {
+                    AlbetraEasyitem client = new AlbetraEasyitem { Port = int.Parse(StartDevice(transport)), UDPFlag = transport == "udp", UnitIdentifier = 2 };
+                    client.Connect();
+                    Task request = Task.Run(() => client.ReadCoils(0, 1));
 
-            Assert.Throws<TimeoutException>(() => client.ReadCoils(0, 1));
-            client.Disconnect();
-            Assert.Throws<InvalidOperationException>(() => client.ReadCoils(0, 1));
+                    Assert.True(Task.WaitAny(new[] { request }, 5000) == 0, transport + " request still waits");
+                    Assert.IsType<TimeoutException>(request.Exception.InnerException);
+                    client.Disconnect();
+                    Assert.Throws<InvalidOperationException>(() => client.ReadCoils(0, 1));
+                }
+            }
+            finally
+            {
+                collecting = false;
+            }
         }
 
         [Fact]

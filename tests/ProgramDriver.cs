@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -23,7 +24,7 @@ namespace ElmeVia.Tests
     {
         static int nextPort = 20000 + Process.GetCurrentProcess().Id % 2000 * 10;
         protected readonly MainForm main;
-        Process device, socat;
+        readonly List<Process> processes = new List<Process>();
 
         protected ProgramDriver()
         {
@@ -44,9 +45,9 @@ namespace ElmeVia.Tests
             main.Close();
             main.Dispose();
             Pump(() => false, 100);
-            foreach (Process process in new[] { device, socat })
+            foreach (Process process in processes)
             {
-                if (process != null && !process.HasExited) process.Kill();
+                if (!process.HasExited) process.Kill();
             }
         }
 
@@ -62,7 +63,8 @@ namespace ElmeVia.Tests
                 deviceEnd = StartSerialPair(out address);
             }
             string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ModbusDevice.exe");
-            device = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" " + transport + " " + deviceEnd + " " + unit) { UseShellExecute = false, RedirectStandardOutput = true });
+            Process device = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" " + transport + " " + deviceEnd + " " + unit) { UseShellExecute = false, RedirectStandardOutput = true });
+            processes.Add(device);
             Assert.StartsWith("Modbus", device.StandardOutput.ReadLine());
             return address;
         }
@@ -76,7 +78,7 @@ namespace ElmeVia.Tests
             Directory.CreateDirectory(folder);
             string master = Path.Combine(folder, "master");
             string deviceEnd = Path.Combine(folder, "device");
-            socat = Process.Start(new ProcessStartInfo("socat", "pty,raw,echo=0,link=" + master + " pty,raw,echo=0,link=" + deviceEnd) { UseShellExecute = false });
+            processes.Add(Process.Start(new ProcessStartInfo("socat", "pty,raw,echo=0,link=" + master + " pty,raw,echo=0,link=" + deviceEnd) { UseShellExecute = false }));
             Assert.True(Pump(() => File.Exists(master) && File.Exists(deviceEnd), 5000));
             masterEnd = master;
             return deviceEnd;

@@ -272,6 +272,7 @@ namespace ElroRex.ALBETRAModBus
                     udpClient.Send(frame, frame.Length);
                     FrameSent(frame);
                     IPEndPoint endPoint = null;
+                    AwaitReply(udpClient.Client);
                     try
                     {
                         reply = udpClient.Receive(ref endPoint);
@@ -342,6 +343,16 @@ namespace ElroRex.ALBETRAModBus
             return buffer;
         }
 
+        /// <summary>
+        /// Waits for the reply with Poll: under Mono a blocking receive starts its timeout again
+        /// after each garbage collection, so it may never time out.
+        /// </summary>
+        private void AwaitReply(Socket socket)
+        {
+            if (!socket.Poll(ConnectionTimeout * 1000, SelectMode.SelectRead))
+                throw new TimeoutException("No Modbus reply within " + ConnectionTimeout + " ms");
+        }
+
         private byte[] ReadBytes(Stream stream, int count)
         {
             byte[] buffer = new byte[count];
@@ -349,6 +360,7 @@ namespace ElroRex.ALBETRAModBus
             while (read < count)
             {
                 int n;
+                AwaitReply(tcpClient.Client);
                 try
                 {
                     n = stream.Read(buffer, read, count - read);
