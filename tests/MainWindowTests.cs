@@ -24,7 +24,7 @@ namespace ElmeVia.Tests
             Assert.True(ConnectionForm.IsConnected);
             Assert.True(Pump(() => Cell(window, 9, 2) == "-20", 5000));
             Assert.Equal("11", Cell(window, 0, 2));
-            Assert.StartsWith("Tx-> ", Cell(window, 0, 6));
+            Assert.True(Pump(() => Cell(window, 0, 6).StartsWith("Tx-> "), 3000));
             Assert.True(Pump(() => window.Monitoring_textBox.Text.Contains("ID=1") && window.Monitoring_textBox.Text.Contains("F=03"), 3000));
         }
 
@@ -161,14 +161,20 @@ namespace ElmeVia.Tests
         {
             string port = StartDevice();
             Connect("ModBus TCP/IP", port);
+            WriteMultipleCoils shown = null;
+            WhenShown<WriteMultipleCoils>(form =>
+            {
+                shown = form;
+                Find(form, "Address_textBox").Text = "20";
+                Find(form, "Quantity_textBox").Text = "3";
+                ((CheckedListBox)Find(form, "CoilsListBox")).SetItemChecked(1, true);
+                Click(form, "OK_btn");
+                Click(form, "Cancel_btn");
+            });
+
             Menu("Functions", "Write Multiple Coils...");
-            WriteMultipleCoils form = Application.OpenForms.OfType<WriteMultipleCoils>().Single();
 
-            Find(form, "Address_textBox").Text = "20";
-            Find(form, "Quantity_textBox").Text = "3";
-            ((CheckedListBox)Find(form, "CoilsListBox")).SetItemChecked(1, true);
-            Click(form, "OK_btn");
-
+            Assert.False(shown.Visible);
             Assert.Equal(new[] { false, true, false }, Client(port).ReadCoils(20, 3));
         }
 
@@ -177,20 +183,26 @@ namespace ElmeVia.Tests
         {
             string port = StartDevice();
             Connect("ModBus TCP/IP", port);
-            Menu("Functions", "Write Multiple Registers...");
-            WriteMultipleRegister form = Application.OpenForms.OfType<WriteMultipleRegister>().Single();
-            Find(form, "Address_textBox").Text = "30";
-            Find(form, "Quantity_textBox").Text = "2";
-            form.RegistersListBox.SelectedIndex = 1;
-
-            WhenShown<EnterValueForm>(edit =>
+            WriteMultipleRegister shown = null;
+            WhenShown<WriteMultipleRegister>(form =>
             {
-                Find(edit, "Value_textBox").Text = "-7";
-                Click(edit, "OK_btn");
+                shown = form;
+                Find(form, "Address_textBox").Text = "30";
+                Find(form, "Quantity_textBox").Text = "2";
+                form.RegistersListBox.SelectedIndex = 1;
+                WhenShown<EnterValueForm>(edit =>
+                {
+                    Find(edit, "Value_textBox").Text = "-7";
+                    Click(edit, "OK_btn");
+                });
+                Click(form, "Edit_btn");
+                Click(form, "OK_btn");
+                Click(form, "Cancel_btn");
             });
-            Click(form, "Edit_btn");
-            Click(form, "OK_btn");
 
+            Menu("Functions", "Write Multiple Registers...");
+
+            Assert.False(shown.Visible);
             Assert.Equal(new[] { 0, -7 }, Client(port).ReadHoldingRegisters(30, 2));
         }
 
@@ -266,10 +278,19 @@ namespace ElmeVia.Tests
             string port = StartDevice();
             NewWindow();
             Connect("ModBus TCP/IP", port);
-            Menu("Functions", "Communication Traffic...");
-            CommunicationTrafficForm form = Application.OpenForms.OfType<CommunicationTrafficForm>().Single();
+            CommunicationTrafficForm shown = null;
+            bool framesShown = false;
+            WhenShown<CommunicationTrafficForm>(form =>
+            {
+                shown = form;
+                framesShown = Pump(() => Find(form, "trafficComm").Text.Contains("Tx-> ") && Find(form, "trafficComm").Text.Contains("Rx<- "), 5000);
+                Click(form, "Exit_btn");
+            });
 
-            Assert.True(Pump(() => Find(form, "trafficComm").Text.Contains("Tx-> ") && Find(form, "trafficComm").Text.Contains("Rx<- "), 5000));
+            Menu("Functions", "Communication Traffic...");
+
+            Assert.True(framesShown);
+            Assert.False(shown.Visible);
         }
 
         [Fact]

@@ -35,17 +35,15 @@ namespace ElmeVia.Forms.MainForms
         /// Under Mono a monitoring window is closed before its FormClosed runs, so the items follow
         /// the active window here. The dialogs end by hiding, and under Mono a modal dialog that
         /// hides leaves the window that opened it disabled, so the windows are enabled again once
-        /// no modal dialog is left.
+        /// no modal dialog is left, and the last modal dialog shown, the one in front, at once.
         /// </summary>
         private void Application_Idle(object sender, EventArgs e)
         {
             SetItemsEnabled(ActiveMdiChild is MonitoringForm);
             Form[] forms = Application.OpenForms.Cast<Form>().ToArray();
-            if (!forms.Any(form => form.Modal))
-            {
-                foreach (Form form in forms.Where(form => !form.Enabled))
-                    form.Enabled = true;
-            }
+            Form front = forms.LastOrDefault(form => form.Modal);
+            foreach (Form form in forms.Where(form => !form.Enabled && (front == null || form == front)))
+                form.Enabled = true;
         }
 
         private void newToolStripMenuItem_Click(object sender, EventArgs e)
@@ -148,22 +146,22 @@ namespace ElmeVia.Forms.MainForms
 
         private void writeMultipleCoilsToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            new WriteMultipleCoils().Show(this);
+            new WriteMultipleCoils().ShowDialog(this);
         }
 
         private void writeMultipleRegistersToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            new WriteMultipleRegister().Show(this);
+            new WriteMultipleRegister().ShowDialog(this);
         }
 
         private void testCenterToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            new TestCenter().Show(this);
+            new TestCenter().ShowDialog(this);
         }
 
         private void communicationTrafficToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            new CommunicationTrafficForm().Show(this);
+            new CommunicationTrafficForm().ShowDialog(this);
         }
 
         public int MonitoringFormsCounter()
