@@ -38,6 +38,11 @@ namespace ElmeVia.Tests
             Connect("ModBus UDP/IP", port);
 
             Assert.True(Pump(() => Cell(window, 4, 2) == "404", 5000));
+            Menu("Connection", "Disconnect");
+            string tcpPort = StartDevice();
+            Client(tcpPort).WriteSingleRegister(4, 405);
+            Connect("ModBus TCP/IP", tcpPort);
+            Assert.True(Pump(() => Cell(window, 4, 2) == "405", 5000));
         }
 
         [Fact]

@@ -24,7 +24,7 @@ namespace ElmeVia.Tests
     {
         static int nextPort = 20000 + Process.GetCurrentProcess().Id % 2000 * 10;
         protected readonly MainForm main;
-        readonly List<Process> processes = new List<Process>();
+        protected readonly List<Process> processes = new List<Process>();
 
         protected ProgramDriver()
         {
@@ -35,6 +35,7 @@ namespace ElmeVia.Tests
             AutoChangeForm.Cells.Clear();
             AutoIncrementForm.Cells.Clear();
             ConnectionForm.IsConnected = false;
+            MainProgram.modbusClient.UnitIdentifier = 1;
             main = new MainForm();
             main.Show();
             Pump(() => false, 200);
@@ -135,6 +136,16 @@ namespace ElmeVia.Tests
                 act(form);
             };
             timer.Start();
+        }
+
+        /// <summary>
+        /// Closes the next message box; the returned function tells whether one was shown.
+        /// </summary>
+        protected static Func<bool> CloseMessageBox()
+        {
+            bool shown = false;
+            WhenShown<Form>(box => { shown = true; box.Close(); }, form => form.GetType().Name == "MessageBoxForm");
+            return () => shown;
         }
 
         protected static Control Find(Form form, string name)

@@ -22,41 +22,41 @@ namespace ElmeVia.Forms
         /// </summary>
         private void NormalColorsBackgroundbutton_Click(object sender, EventArgs e)
         {
-            var cdl = new ColorDialog();
+            using var cdl = new ColorDialog();
             cdl.ShowDialog();
         }
 
         private void NormalColorsForeGroundbutton_Click(object sender, EventArgs e)
         {
-            var cdl = new ColorDialog();
+            using var cdl = new ColorDialog();
 
             cdl.ShowDialog();
         }
 
         private void Rule1CellValueBackground_button_Click(object sender, EventArgs e)
         {
-            var cdl = new ColorDialog();
+            using var cdl = new ColorDialog();
 
             cdl.ShowDialog();
         }
 
         private void Rule1CellValueForeground_button_Click(object sender, EventArgs e)
         {
-            var cdl = new ColorDialog();
+            using var cdl = new ColorDialog();
 
             cdl.ShowDialog();
         }
 
         private void Rule2CellValueBackground_button_Click(object sender, EventArgs e)
         {
-            var cdl = new ColorDialog();
+            using var cdl = new ColorDialog();
 
             cdl.ShowDialog();
         }
 
         private void Rule2CellValueForeground_button_Click(object sender, EventArgs e)
         {
-            var cdl = new ColorDialog();
+            using var cdl = new ColorDialog();
 
             cdl.ShowDialog();
         }

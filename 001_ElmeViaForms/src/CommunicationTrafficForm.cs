@@ -25,7 +25,7 @@ namespace ElmeVia.Forms
             string millisec = "";
             if (timeStamp_CB.Checked)
             {
-                millisec = DateTime.Now.ToString("yyyy-MM--dd HH:mm:ss ");
+                millisec = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss ");
             }
             else
             {
@@ -54,10 +54,6 @@ namespace ElmeVia.Forms
                 for (int i = 0; i < rxValue.Length; i++)
                 {
                     rx = rx + rxValue[i] + " ";
-                }
-                for (int i = 0; i < txValue.Length; i++)
-                {
-                    tx = tx + txValue[i] + " ";
                 }
 
                 // Fields shorter than two characters get a leading zero, so "A" becomes "0A" and
@@ -94,12 +90,17 @@ namespace ElmeVia.Forms
             trafficComm.Text = "";
         }
 
+        /// <summary>
+        /// Each frame text is a new string, so one already shown is the same object.
+        /// </summary>
+        string shownTx, shownRx;
+
         private void timer_Tick(object sender, EventArgs e)
         {
-            // Runs every 1000 ms from form creation; each tick rewrites the whole text with the
-            // raw comma-separated strings, a null reading as empty.
-            trafficComm.Text = "\n" + trafficComm.Text + Commons.MainProgram.txData;
-            trafficComm.Text = "\n" + trafficComm.Text + Commons.MainProgram.rxData;
+            // Runs every 1000 ms from form creation; each tick appends the last frames sent and
+            // received, each once, and a frame text ends with its own line break.
+            if (!ReferenceEquals(shownTx, Commons.MainProgram.txData)) trafficComm.AppendText(shownTx = Commons.MainProgram.txData);
+            if (!ReferenceEquals(shownRx, Commons.MainProgram.rxData)) trafficComm.AppendText(shownRx = Commons.MainProgram.rxData);
         }
 
         private void Stop_btn_Click(object sender, EventArgs e)

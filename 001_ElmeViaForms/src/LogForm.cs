@@ -15,6 +15,7 @@ public partial class LogForm : Form
         DialogResult result;
         SaveFileDialog fb = new SaveFileDialog();
         result = fb.ShowDialog();
+        if (result == DialogResult.OK) Browse_txt.Text = fb.FileName;
     }
     /// <summary>
     /// Hides rather than closes, so this instance keeps its settings for the next show; Esc also
@@ -24,9 +25,10 @@ public partial class LogForm : Form
     private void OK_btn_Click(object sender, EventArgs e)
     {
 
-        // Anchors the file to the program folder, not the current working directory.
+        // The chosen file, else "fileName"; a name without a folder is anchored to the program
+        // folder, not the current working directory.
         string path = System.IO.Path.GetFullPath(AppDomain.CurrentDomain.BaseDirectory);
-        string fileName = System.IO.Path.Combine(path, "fileName");
+        string fileName = System.IO.Path.Combine(path, Browse_txt.Text != "" ? Browse_txt.Text : "fileName");
         // Append mode: each OK press adds one line, creating the file if absent.
         System.IO.StreamWriter file = new System.IO.StreamWriter(fileName, true);
 

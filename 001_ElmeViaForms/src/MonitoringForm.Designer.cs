@@ -278,7 +278,7 @@ namespace ElmeVia.Forms
                 {
                     foreach (var item2 in MainProgram.monitoringSlaves)
                     {
-                        if (((Control)item).Name.Equals(item2.name))
+                        if (item == this && ((Control)item).Name.Equals(item2.name))
                             item2.IsRunning = false;
 
                     }
@@ -336,7 +336,8 @@ namespace ElmeVia.Forms
         {
             try
             {
-                if (e.ColumnIndex == 5)
+                // A header has row index -1 and no cell to edit.
+                if (e.ColumnIndex == 5 && e.RowIndex >= 0)
                 {
                     RowIndex = e.RowIndex;
                     main = Application.OpenForms.OfType<MainForm>().SingleOrDefault();
@@ -363,15 +364,11 @@ namespace ElmeVia.Forms
                     }
 
                 }
-                else if (e.ColumnIndex == 2)
+                else if (e.ColumnIndex == 2 && e.RowIndex >= 0)
                 {
                     ScallingForm scallingForm = new ScallingForm();
                     scallingForm.ShowDialog();
                     float m = 0;
-                    float x1 = scallingForm.x1;
-                    float x2 = scallingForm.x2;
-                    float y1 = scallingForm.y1;
-                    float y2 = scallingForm.y2;
                     
                     if(scallingForm.x1 == scallingForm.x2)
                     {
@@ -385,7 +382,12 @@ namespace ElmeVia.Forms
                         scallingForm.ShowDialog();
                       
                     }
-                    else
+                    // The points are read after the dialog, so values corrected there count.
+                    float x1 = scallingForm.x1;
+                    float x2 = scallingForm.x2;
+                    float y1 = scallingForm.y1;
+                    float y2 = scallingForm.y2;
+                    if (x1 != x2 && y1 != y2)
                     {
                         m = (y2 - y1) / (x2 - x1);
                     }
@@ -456,7 +458,7 @@ namespace ElmeVia.Forms
                     {
                         for (int i = 0; i < n; ++i)
                         {
-                            if (MonitoringGridView.SelectedCells[i].Value == null)
+                            if (MonitoringGridView.SelectedCells[i].Value == null || MonitoringGridView.SelectedCells[i].ReadOnly)
                             {
                                 continue;
                             }
@@ -468,7 +470,7 @@ namespace ElmeVia.Forms
                     {
                         for (int i = 0; i < n; ++i)
                         {
-                            if (MonitoringGridView.SelectedCells[i].Value == null)
+                            if (MonitoringGridView.SelectedCells[i].Value == null || MonitoringGridView.SelectedCells[i].ReadOnly)
                             {
                                 continue;
                             }
@@ -489,12 +491,12 @@ namespace ElmeVia.Forms
         {
 
             string clipboardText = Clipboard.GetText();
-            string[] lines = clipboardText.Split('\n');
+            string[] lines = clipboardText.TrimEnd('\r', '\n').Split(new[] { "\r\n", "\n" }, StringSplitOptions.None);
             int fail_count = 0;
 
             int currentRow = MonitoringGridView.CurrentCell.RowIndex;
             int currentCol = MonitoringGridView.CurrentCell.ColumnIndex;
-            if (MonitoringGridView.Rows.Count < lines.Length) MonitoringGridView.Rows.Add(lines.Length - 1);
+            if (MonitoringGridView.Rows.Count < currentRow + lines.Length) MonitoringGridView.Rows.Add(currentRow + lines.Length - MonitoringGridView.Rows.Count);
 
             foreach (string line in lines)
             {

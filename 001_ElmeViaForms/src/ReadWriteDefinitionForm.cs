@@ -76,24 +76,31 @@ namespace ElmeVia.Forms
         }
 
         //記錄此修改是哪一個通訊 並用對應容器處理
-        public void StartExchangeData(Commons.MonitoringSlave monitoringSlave)
+        public bool StartExchangeData(Commons.MonitoringSlave monitoringSlave)
         {
-            // Fields are set one by one. A failed parse or no selected function leaves the earlier
-            // fields already changed and skips ExchangeData.
+            // Every field is read before the slave changes. A failed parse or no selected function
+            // leaves the slave as it was, skips ExchangeData and is shown to the user.
             try
             {
-                monitoringSlave.quantity = int.Parse(Quantity_txt.Text);
-                monitoringSlave.ScanRate = (int.Parse(ScanRate_txt.Text));
-                monitoringSlave.address = int.Parse(Address_txt.Text);
-                monitoringSlave.function = Function_C_Box.SelectedItem.ToString();
-                monitoringSlave.SlaveId = int.Parse(SlaveID_txt.Text);
+                int quantity = int.Parse(Quantity_txt.Text);
+                int scanRate = (int.Parse(ScanRate_txt.Text));
+                int address = int.Parse(Address_txt.Text);
+                string function = Function_C_Box.SelectedItem.ToString();
+                int slaveId = int.Parse(SlaveID_txt.Text);
+                monitoringSlave.quantity = quantity;
+                monitoringSlave.ScanRate = scanRate;
+                monitoringSlave.address = address;
+                monitoringSlave.function = function;
+                monitoringSlave.SlaveId = slaveId;
                 monitoringSlave.rows = rows;
                 Commons.MainProgram.ExchangeData(monitoringSlave);
+                return true;
             }
             catch (Exception ex)
             {
-                // Errors are only written to the log. The user sees nothing.
                 global.AlarmsLogTofile(ex.ToString());
+                MessageBox.Show("Slave ID, address, quantity and scan rate take whole numbers, and a function is picked from the list.", "Read/Write Definition");
+                return false;
             }
         }
 
@@ -108,10 +115,10 @@ namespace ElmeVia.Forms
                     // Only the first slave with a matching name is updated.
                     if (main.ActiveMdiChild.Name == item.name)
                     {
-                        StartExchangeData(item);
                         // Hidden, not closed, so the entered values survive the next showing. If
-                        // no slave matches, the dialog stays open.
-                        this.Hide();
+                        // no slave matches or a value is refused, the dialog stays open.
+                        if (StartExchangeData(item))
+                            this.Hide();
                         break;
                     }
                 }

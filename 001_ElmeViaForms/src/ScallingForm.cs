@@ -31,15 +31,20 @@ namespace ElmeVia.Forms
         }
 
         /// <summary>
-        /// float.Parse uses the current culture. Bad text throws out of this handler and leaves the
-        /// fields parsed before it already updated.
+        /// float.TryParse uses the current culture. Bad text in any box is refused before a field
+        /// changes, and the dialog stays open.
         /// </summary>
         private void OK_btn_Click(object sender, EventArgs e)
         {
-            x1 = float.Parse(X1.Text);
-            x2 = float.Parse(X2.Text);
-            y1 = float.Parse(Y1.Text);
-            y2 = float.Parse(Y2.Text);
+            if (!float.TryParse(X1.Text, out float newX1) || !float.TryParse(X2.Text, out float newX2) || !float.TryParse(Y1.Text, out float newY1) || !float.TryParse(Y2.Text, out float newY2))
+            {
+                MessageBox.Show("Enter a number in each box.", "Scalling");
+                return;
+            }
+            x1 = newX1;
+            x2 = newX2;
+            y1 = newY1;
+            y2 = newY2;
             // Hidden so the caller can still read x1, x2, y1 and y2.
             this.Hide();
         }

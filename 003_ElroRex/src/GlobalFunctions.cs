@@ -19,11 +19,11 @@ namespace ElroRex
         {
             // The hour is not zero-padded, so 9 o'clock gives a name ending "- 9.log" and 14
             // o'clock gives "- 14.log".
-            string path = RootDirectoryforData + "Log\\" + DateTime.Now.Date.ToString("yyyy - MM - dd - ") + DateTime.Now.Hour.ToString() + ".log";
+            string path = Path.Combine(RootDirectoryforData, "Log", DateTime.Now.Date.ToString("yyyy - MM - dd - ") + DateTime.Now.Hour.ToString() + ".log");
 
             // This is outside the try, so a failure to create the folder reaches the caller
             // instead of being logged.
-            if (!System.IO.Directory.Exists(RootDirectoryforData + "Log")) System.IO.Directory.CreateDirectory(RootDirectoryforData + "Log");
+            if (!System.IO.Directory.Exists(Path.Combine(RootDirectoryforData, "Log"))) System.IO.Directory.CreateDirectory(Path.Combine(RootDirectoryforData, "Log"));
 
             try
             {
@@ -47,9 +47,9 @@ namespace ElroRex
 
         public void ClearAndLogTofile(string TextToAdd, string RootDirectory)
         {
-            string path = RootDirectory + "Log\\" + DateTime.Now.Date.ToString("yyyy - MM - dd - ") + DateTime.Now.Hour.ToString() + ".log";
+            string path = Path.Combine(RootDirectory, "Log", DateTime.Now.Date.ToString("yyyy - MM - dd - ") + DateTime.Now.Hour.ToString() + ".log");
 
-            if (!System.IO.Directory.Exists(RootDirectory + "Log")) System.IO.Directory.CreateDirectory(RootDirectory + "Log");
+            if (!System.IO.Directory.Exists(Path.Combine(RootDirectory, "Log"))) System.IO.Directory.CreateDirectory(Path.Combine(RootDirectory, "Log"));
 
             try
             {
@@ -74,14 +74,14 @@ namespace ElroRex
         /// </summary>
         public void LogAlarms(string Timestamp, string Message, string Priority, string Status, string AlarmCode)
         {
-            AlarmsLogTofile(DateTime.Now.ToString() + " " + Message + " / " + Message + " / " + Priority + " / " + Status + " / " + AlarmCode + Environment.NewLine);
+            AlarmsLogTofile(Timestamp + " " + Message + " / " + Priority + " / " + Status + " / " + AlarmCode + Environment.NewLine);
         }
 
         public void AlarmsLogTofile(string TextToAdd)
         {
-            string path = RootDirectoryforData + "BSAlm\\" + DateTime.Now.Date.ToString("yyyy - MM - dd - ") + DateTime.Now.Hour.ToString() + ".log";
+            string path = Path.Combine(RootDirectoryforData, "BSAlm", DateTime.Now.Date.ToString("yyyy - MM - dd - ") + DateTime.Now.Hour.ToString() + ".log");
 
-            if (!System.IO.Directory.Exists(RootDirectoryforData + "BSAlm")) System.IO.Directory.CreateDirectory(RootDirectoryforData + "BSAlm");
+            if (!System.IO.Directory.Exists(Path.Combine(RootDirectoryforData, "BSAlm"))) System.IO.Directory.CreateDirectory(Path.Combine(RootDirectoryforData, "BSAlm"));
 
             try
             {
@@ -92,7 +92,9 @@ namespace ElroRex
             }
             catch (Exception ex)
             {
-                LogAlarms(DateTime.Now.ToString(), " AlarmsLogTofile : " + ex.Message, "FAULT", "Active", "5012");
+                // The alarm for a failed write is tried once; if it fails too, it is dropped.
+                if (!TextToAdd.Contains(" AlarmsLogTofile : "))
+                    LogAlarms(DateTime.Now.ToString(), " AlarmsLogTofile : " + ex.Message, "FAULT", "Active", "5012");
             }
         }
         public static bool ConvertToBool(String val)

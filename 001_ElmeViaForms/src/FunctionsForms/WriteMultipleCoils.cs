@@ -47,16 +47,16 @@ namespace ElmeVia.Forms.FunctionsForms
         }
 
         /// <summary>
-        /// Empty text keeps the last parsed value.
+        /// Empty or non-numeric text keeps the last parsed value.
         /// </summary>
         private void SlaveID_textBox_TextChanged(object sender, EventArgs e)
         {
-            if (SlaveID_textBox.Text != "") slaveId = int.Parse(SlaveID_textBox.Text);
+            if (SlaveID_textBox.Text != "" && int.TryParse(SlaveID_textBox.Text, out int id)) slaveId = id;
         }
 
         private void Address_textBox_TextChanged(object sender, EventArgs e)
         {
-            if (Address_textBox.Text != "") StartingAddress = int.Parse(Address_textBox.Text);
+            if (Address_textBox.Text != "" && int.TryParse(Address_textBox.Text, out int address)) StartingAddress = address;
         }
 
         private void OK_btn_Click(object sender, EventArgs e)
@@ -79,6 +79,7 @@ namespace ElmeVia.Forms.FunctionsForms
             catch (Exception ex)
             {
                 global.AlarmsLogTofile(ex.ToString());
+                MessageBox.Show("Not written: " + ex.Message, Text);
             }
         }
     }

@@ -31,12 +31,12 @@ namespace ElmeVia.Forms.FunctionsForms
 
         private void SlaveID_textBox_TextChanged(object sender, EventArgs e)
         {
-            if (SlaveID_textBox.Text != "") slaveId = int.Parse(SlaveID_textBox.Text);
+            if (SlaveID_textBox.Text != "" && int.TryParse(SlaveID_textBox.Text, out int id)) slaveId = id;
         }
 
         private void Address_textBox_TextChanged(object sender, EventArgs e)
         {
-            if (Address_textBox.Text != "") StartingAddress = int.Parse(Address_textBox.Text);
+            if (Address_textBox.Text != "" && int.TryParse(Address_textBox.Text, out int address)) StartingAddress = address;
         }
 
         private void Quantity_textBox_TextChanged(object sender, EventArgs e)
@@ -65,10 +65,10 @@ namespace ElmeVia.Forms.FunctionsForms
         {
             try
             {
-                // Reads Quantity rows, so Quantity must not exceed the list's row count. Empty
-                // quantity text clears the rows but keeps Quantity.
-                Values = new int[Quantity];
-                for (int i = 0; i < Quantity; i++)
+                // Sized from the list's row count, not Quantity, which empty quantity text keeps
+                // while the rows are cleared.
+                Values = new int[RegistersListBox.Items.Count];
+                for (int i = 0; i < RegistersListBox.Items.Count; i++)
                 {
                     string tex = RegistersListBox.Items[i].ToString();
                     // int.Parse accepts the space after '=', so "003 = 42" yields 42.
@@ -82,6 +82,7 @@ namespace ElmeVia.Forms.FunctionsForms
             catch (Exception ex)
             {
                 global.AlarmsLogTofile(ex.ToString());
+                MessageBox.Show("Not written: " + ex.Message, Text);
             }
         }
     }

@@ -36,8 +36,8 @@ namespace ElmeVia.Forms.PopUpForms
                     }
                     else
                         AutoChange_checkBox.Checked = false;                    
+                    break;
                 }
-                break;
             }
         }
 
@@ -51,6 +51,8 @@ namespace ElmeVia.Forms.PopUpForms
                 cell.CoilValue = CoilValue;
                 cell.CurrntValue = cell.CoilValue;
                 cell.IsAutoChanged = IsAutoChanged;             
+                // The row keeps one cell, the latest.
+                Cells.RemoveAll(old => old.RowIndex == cell.RowIndex);
                 Cells.Add(cell);
                 // Reached only on success; if anything above throws, the error is logged and the
                 // dialog stays open.

@@ -25,8 +25,8 @@ namespace ElmeVia.Forms.PopUpForms
                     }
                     else
                         AutoIncrement_checkBox.Checked = false;
+                    break;
                 }
-                break;
             }
         }
 
@@ -55,6 +55,8 @@ namespace ElmeVia.Forms.PopUpForms
                 // CurrntValue starts equal to the entered value.
                 cell.CurrntValue = cell.RegisterValue;
                 cell.IsAutoIncrement = IsAutoIncrement;
+                // The row keeps one cell, the latest.
+                Cells.RemoveAll(old => old.RowIndex == cell.RowIndex);
                 Cells.Add(cell);
                 Hide();
             }

@@ -21,7 +21,12 @@ namespace ElmeVia.Forms.PopUpForms
             // Looked up again at click time; SingleOrDefault needs at most one open register form,
             // and that form needs a selected row.
             form = Application.OpenForms.OfType<WriteMultipleRegister>().SingleOrDefault();
-            if (Value_textBox.Text != "") value = int.Parse(Value_textBox.Text);
+            // Text that is no whole number is refused, and the dialog stays open.
+            if (Value_textBox.Text != "" && !int.TryParse(Value_textBox.Text, out value))
+            {
+                MessageBox.Show("Enter a whole number.", "Enter Value");
+                return;
+            }
             string str = form.RegistersListBox.SelectedItem.ToString();
             
             // Keeps the row text through '=' and appends the value, so "003 = 7" with 42 becomes

@@ -28,6 +28,7 @@ namespace ElmeVia.Commons
 		static GlobalFunctions @global = new GlobalFunctions();
 		public static Thread thread1;
 		public static Thread thread2;
+		static Thread readThread, writeThread;
 		public static string TypeOfCommunication = "ModBus TCP/IP";
 		public static int quantity = 0;
 		public static string SerialPort = "COM";
@@ -422,16 +423,18 @@ namespace ElmeVia.Commons
 			try
 			{
 				ReadWriteDefinitionForm.isRunning = true;
-				Thread thread1 = new Thread(ReadData);
-				// The counter only makes thread names distinct. It is not incremented atomically.
-				thread1.Name = "Read Thread_" + ThreadNumber++;
-				// This is a foreground thread, so the process stays alive until isRunning turns
-				// false and the loop ends.
-				thread1.IsBackground = false;
-				thread1.Start();
+				// One read thread polls every slave, so another starts only when none is left.
+				if (readThread == null || !readThread.IsAlive)
+				{
+					Thread thread1 = readThread = new Thread(ReadData);
+					// The counter only makes thread names distinct. It is not incremented atomically.
+					thread1.Name = "Read Thread_" + ThreadNumber++;
+					// This is a foreground thread, so the process stays alive until isRunning turns
+					// false and the loop ends.
+					thread1.IsBackground = false;
+					thread1.Start();
+				}
 
-				// Each call adds another pair of handlers, because += appends a subscription.
-				// Repeated starts make each frame event fire the handlers once per subscription.
 				SendReciveDataChanged();
 			}
 			catch (Exception x)
@@ -450,9 +453,13 @@ namespace ElmeVia.Commons
 			try
 			{
 				ReadWriteDefinitionForm.isRunning = true;
-				Thread thread2 = new Thread(WriteData);
-				thread2.IsBackground = false;
-				thread2.Start();
+				// One write thread serves every slave, as the read thread does.
+				if (writeThread == null || !writeThread.IsAlive)
+				{
+					Thread thread2 = writeThread = new Thread(WriteData);
+					thread2.IsBackground = false;
+					thread2.Start();
+				}
 				SendReciveDataChanged();
 			}
 			catch (Exception x)
@@ -543,9 +550,6 @@ namespace ElmeVia.Commons
 				{
 					foreach (MonitoringSlave monitoringSlave in monitoringSlaves)
 					{
-						// Every slave's IsRunning is set on each pass, so flags cleared by
-						// StopAllForms are set again by the next write pass.
-						monitoringSlave.IsRunning = true;
 						if (modbusClient.Connected == true)
 						{
 							Write(monitoringSlave);
@@ -573,9 +577,8 @@ namespace ElmeVia.Commons
 
 				foreach (MonitoringForm monitoringForm in MonitoringForm.MonitoringFormList)
 				{
-					// An active MDI child must exist. Otherwise ActiveMdiChild is null, the
-					// exception is logged, and no thread is started.
-					if (monitoringForm.Name == main.ActiveMdiChild.Name)
+					// The rows are made in the slave's own window.
+					if (monitoringForm.Name == monitoringSlave.name)
 					{
 						monitoringForm.CreateTableRows(monitoringSlave);
 
@@ -1218,11 +1221,13 @@ namespace ElmeVia.Commons
 			try
 			{
 				// Handlers are attached only while polling is enabled and the link is up.
-				// Otherwise this call does nothing.
+				// Otherwise this call does nothing. Each pair is removed first, so it is attached once.
 				if (ReadWriteDefinitionForm.isRunning == true)
 				{
 					if (modbusClient.Connected == true)
 					{
+						modbusClient.SendDataChanged -= UpdateSendData;
+						modbusClient.ReceiveDataChanged -= UpdateReceiveData;
 						modbusClient.SendDataChanged += new AlbetraEasyitem.SendDataChangedHandler(UpdateSendData);
 						modbusClient.ReceiveDataChanged += new AlbetraEasyitem.ReceiveDataChangedHandler(UpdateReceiveData);
 					}
