@@ -247,13 +247,14 @@ namespace ElmeVia.Tests
         [Fact]
         public void WriteMultipleRegistersTakesTheEditedValue()
         {
-            string port = StartDevice();
+            string port = StartDevice(unit: 7);
             Connect("ModBus TCP/IP", port);
             WriteMultipleRegister shown = null;
             bool refused = false;
             WhenShown<WriteMultipleRegister>(form =>
             {
                 shown = form;
+                Find(form, "SlaveID_textBox").Text = "7";
                 Find(form, "Address_textBox").Text = "30";
                 Find(form, "Quantity_textBox").Text = "2";
                 form.RegistersListBox.SelectedIndex = 1;
@@ -275,7 +276,7 @@ namespace ElmeVia.Tests
 
             Assert.False(shown.Visible);
             Assert.True(refused);
-            Assert.Equal(new[] { 0, -7 }, Client(port).ReadHoldingRegisters(30, 2));
+            Assert.Equal(new[] { 0, -7 }, Client(port, 7).ReadHoldingRegisters(30, 2));
         }
 
         [Fact]
