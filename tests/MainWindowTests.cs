@@ -69,9 +69,9 @@ namespace ElmeVia.Tests
             Define("03 Read Holding Registers (4x)", 5, 4);
             first.Activate();
             int firstReads = 0;
-            AlbetraEasyitem.SendDataChangedHandler count = sender =>
+            ModbusClient.SendDataChangedHandler count = sender =>
             {
-                byte[] frame = ((AlbetraEasyitem)sender).sendData;
+                byte[] frame = ((ModbusClient)sender).sendData;
                 if (frame[7] == 3 && frame[8] == 0 && frame[9] == 0) firstReads++;
             };
             MainProgram.modbusClient.SendDataChanged += count;

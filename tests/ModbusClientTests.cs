@@ -16,7 +16,7 @@ namespace ElmeVia.Tests
         public void ReadAndWriteOverTcp()
         {
             string port = StartDevice();
-            AlbetraEasyitem client = Client(port);
+            ModbusClient client = Client(port);
 
             client.WriteSingleRegister(7, -2);
             client.WriteSingleCoil(7, true);
@@ -31,7 +31,7 @@ namespace ElmeVia.Tests
         {
             string port = StartDevice("udp");
             MonitoringForm window = NewWindow();
-            AlbetraEasyitem client = new AlbetraEasyitem { Port = int.Parse(port), UDPFlag = true };
+            ModbusClient client = new ModbusClient { Port = int.Parse(port), UDPFlag = true };
             client.Connect();
             client.WriteSingleRegister(4, 404);
 
@@ -61,7 +61,7 @@ namespace ElmeVia.Tests
         [Fact]
         public void ExceptionReplyThrows()
         {
-            AlbetraEasyitem client = Client(StartDevice());
+            ModbusClient client = Client(StartDevice());
 
             Exception error = Assert.ThrowsAny<Exception>(() => client.ReadHoldingRegisters(65530, 10));
 
@@ -72,7 +72,7 @@ namespace ElmeVia.Tests
         public void WrongCrcThrows()
         {
             string deviceEnd = StartSerialPair(out string masterEnd);
-            AlbetraEasyitem client = new AlbetraEasyitem { SerialPort = masterEnd, Parity = System.IO.Ports.Parity.None };
+            ModbusClient client = new ModbusClient { SerialPort = masterEnd, Parity = System.IO.Ports.Parity.None };
             client.Connect();
             using (FileStream device = new FileStream(deviceEnd, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite, 1))
             {
@@ -99,7 +99,7 @@ namespace ElmeVia.Tests
             {
                 foreach (string transport in new[] { "tcp", "udp" })
                 {
-                    AlbetraEasyitem client = new AlbetraEasyitem { Port = int.Parse(StartDevice(transport)), UDPFlag = transport == "udp", UnitIdentifier = 2 };
+                    ModbusClient client = new ModbusClient { Port = int.Parse(StartDevice(transport)), UDPFlag = transport == "udp", UnitIdentifier = 2 };
                     client.Connect();
                     Task request = Task.Run(() => client.ReadCoils(0, 1));
 

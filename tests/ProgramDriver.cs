@@ -88,9 +88,9 @@ namespace ElmeVia.Tests
         /// <summary>
         /// A second master on the device, to set up and check its tables.
         /// </summary>
-        protected static AlbetraEasyitem Client(string port, byte unit = 1)
+        protected static ModbusClient Client(string port, byte unit = 1)
         {
-            AlbetraEasyitem client = new AlbetraEasyitem { Port = int.Parse(port), UnitIdentifier = unit };
+            ModbusClient client = new ModbusClient { Port = int.Parse(port), UnitIdentifier = unit };
             client.Connect();
             return client;
         }

@@ -49,7 +49,7 @@ namespace ElmeVia.Commons
 		/// open yet. Each method therefore looks the form up again before using it.
 		/// </summary>
 		private static MainForm main = Application.OpenForms.OfType<MainForm>().SingleOrDefault();
-		public static AlbetraEasyitem modbusClient = new AlbetraEasyitem();
+		public static ModbusClient modbusClient = new ModbusClient();
 
 
 		public static List<Thread> threads = new List<Thread>();
@@ -742,7 +742,7 @@ namespace ElmeVia.Commons
 						// The registers go in as {Rval2, Rval}. An empty or non-numeric value
 						// makes int.Parse throw, and the cell shows "".
 						int[] registers0 = { int.Parse(Rval2), int.Parse(Rval) };
-						float value0 = AlbetraEasyitem.ConvertRegistersToFloat(registers0);
+						float value0 = ModbusClient.ConvertRegistersToFloat(registers0);
 						shiftInt16 = BitConverter.GetBytes(value0);
 						// The bytes are copied in order, so the result is the converted float
 						// unchanged.
@@ -754,7 +754,7 @@ namespace ElmeVia.Commons
 						break;
 					case "Float CD AB":
 						int[] registers1 = { int.Parse(Rval2), int.Parse(Rval) };
-						float value1 = AlbetraEasyitem.ConvertRegistersToFloat(registers1);
+						float value1 = ModbusClient.ConvertRegistersToFloat(registers1);
 						shiftInt16 = BitConverter.GetBytes(value1);
 						// The two 16-bit halves of the float are swapped.
 						rval32[0] = shiftInt16[2];
@@ -765,7 +765,7 @@ namespace ElmeVia.Commons
 						break;
 					case "Float BA DC":
 						int[] registers2 = { int.Parse(Rval2), int.Parse(Rval) };
-						float value2 = AlbetraEasyitem.ConvertRegistersToFloat(registers2);
+						float value2 = ModbusClient.ConvertRegistersToFloat(registers2);
 						shiftInt16 = BitConverter.GetBytes(value2);
 						// The bytes are swapped inside each 16-bit half.
 						rval32[0] = shiftInt16[1];
@@ -776,7 +776,7 @@ namespace ElmeVia.Commons
 						break;
 					case "Float DC BA":
 						int[] registers3 = { int.Parse(Rval2), int.Parse(Rval) };
-						float value3 = AlbetraEasyitem.ConvertRegistersToFloat(registers3);
+						float value3 = ModbusClient.ConvertRegistersToFloat(registers3);
 						shiftInt16 = BitConverter.GetBytes(value3);
 						// All four bytes of the float are reversed.
 						rval32[0] = shiftInt16[3];
@@ -789,7 +789,7 @@ namespace ElmeVia.Commons
 					case "Double AB CD EF GH":
 						// The registers go in last-to-first, as {Rval4, Rval3, Rval2, Rval}.
 						int[] registers4 = { int.Parse(Rval4), int.Parse(Rval3), int.Parse(Rval2), int.Parse(Rval) };
-						double value4 = AlbetraEasyitem.ConvertRegistersToDouble(registers4);
+						double value4 = ModbusClient.ConvertRegistersToDouble(registers4);
 						shiftInt16 = BitConverter.GetBytes(value4);
 						// The bytes are copied in order, so the result is the converted double
 						// unchanged.
@@ -805,7 +805,7 @@ namespace ElmeVia.Commons
 						break;
 					case "Double GH EF CD AB":
 						int[] registers5 = { int.Parse(Rval4), int.Parse(Rval3), int.Parse(Rval2), int.Parse(Rval) };
-						double value5 = AlbetraEasyitem.ConvertRegistersToDouble(registers5);
+						double value5 = ModbusClient.ConvertRegistersToDouble(registers5);
 						shiftInt16 = BitConverter.GetBytes(value5);
 						// The order of the four 16-bit words is reversed, and the bytes inside
 						// each word are kept.
@@ -821,7 +821,7 @@ namespace ElmeVia.Commons
 						break;
 					case "Double BA DC FE HG":
 						int[] registers6 = { int.Parse(Rval4), int.Parse(Rval3), int.Parse(Rval2), int.Parse(Rval) };
-						double value6 = AlbetraEasyitem.ConvertRegistersToDouble(registers6);
+						double value6 = ModbusClient.ConvertRegistersToDouble(registers6);
 						shiftInt16 = BitConverter.GetBytes(value6);
 						// The bytes are swapped inside each 16-bit word.
 						shiftDb16[0] = shiftInt16[1];
@@ -836,7 +836,7 @@ namespace ElmeVia.Commons
 						break;
 					case "Double HG FE DC BA":
 						int[] registers7 = { int.Parse(Rval4), int.Parse(Rval3), int.Parse(Rval2), int.Parse(Rval) };
-						double value7 = AlbetraEasyitem.ConvertRegistersToDouble(registers7);
+						double value7 = ModbusClient.ConvertRegistersToDouble(registers7);
 						shiftInt16 = BitConverter.GetBytes(value7);
 						// All eight bytes are reversed.
 						shiftDb16[0] = shiftInt16[7];
@@ -1228,8 +1228,8 @@ namespace ElmeVia.Commons
 					{
 						modbusClient.SendDataChanged -= UpdateSendData;
 						modbusClient.ReceiveDataChanged -= UpdateReceiveData;
-						modbusClient.SendDataChanged += new AlbetraEasyitem.SendDataChangedHandler(UpdateSendData);
-						modbusClient.ReceiveDataChanged += new AlbetraEasyitem.ReceiveDataChangedHandler(UpdateReceiveData);
+						modbusClient.SendDataChanged += new ModbusClient.SendDataChangedHandler(UpdateSendData);
+						modbusClient.ReceiveDataChanged += new ModbusClient.ReceiveDataChangedHandler(UpdateReceiveData);
 					}
 				}
 

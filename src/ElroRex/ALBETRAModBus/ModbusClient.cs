@@ -11,7 +11,7 @@ namespace ElroRex.ALBETRAModBus
     /// <summary>
     /// Modbus master client over TCP, UDP (MBAP header) or a serial line (RTU with CRC-16).
     /// </summary>
-    public class AlbetraEasyitem
+    public class ModbusClient
     {
         public delegate void SendDataChangedHandler(object sender);
         public event SendDataChangedHandler SendDataChanged;
