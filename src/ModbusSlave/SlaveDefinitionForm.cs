@@ -15,7 +15,7 @@ namespace ModbusSlave
         /// Evaluated once at construction, so it is null if no MainForm is open yet; each handler
         /// queries again before use.
         /// </summary>
-        MainForm main = (MainForm)Application.OpenForms.OfType<MainForm>().SingleOrDefault();
+        MainForm main = Application.OpenForms.OfType<MainForm>().SingleOrDefault();
         public SlaveDefinitionForm()
         {
             InitializeComponent();
@@ -50,7 +50,7 @@ namespace ModbusSlave
             try
             {
                 // SingleOrDefault throws if more than one MainForm is open; the catch logs it.
-                main = (MainForm)Application.OpenForms.OfType<MainForm>().SingleOrDefault();
+                main = Application.OpenForms.OfType<MainForm>().SingleOrDefault();
                 foreach (MonitoringSlave item in MainProgram.monitoringSlaves)
                 {
                     // ActiveMdiChild is null when no child is active, so this throws and nothing
@@ -74,7 +74,7 @@ namespace ModbusSlave
         {
             try
             {
-                main = (MainForm)Application.OpenForms.OfType<MainForm>().SingleOrDefault();
+                main = Application.OpenForms.OfType<MainForm>().SingleOrDefault();
                 foreach (MonitoringSlave item in MainProgram.monitoringSlaves)
                 {
                     if (item.name == main.ActiveMdiChild.Name)
@@ -98,7 +98,7 @@ namespace ModbusSlave
         {
             try
             {
-                main = (MainForm)Application.OpenForms.OfType<MainForm>().SingleOrDefault();
+                main = Application.OpenForms.OfType<MainForm>().SingleOrDefault();
                 foreach (MonitoringSlave item in MainProgram.monitoringSlaves)
                 {
                     if (item.name == main.ActiveMdiChild.Name)
@@ -119,7 +119,7 @@ namespace ModbusSlave
         {
             try
             {
-                main = (MainForm)Application.OpenForms.OfType<MainForm>().SingleOrDefault();
+                main = Application.OpenForms.OfType<MainForm>().SingleOrDefault();
                 foreach (MonitoringSlave item in MainProgram.monitoringSlaves)
                 {
                     if (item.name == main.ActiveMdiChild.Name)

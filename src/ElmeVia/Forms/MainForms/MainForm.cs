@@ -51,10 +51,9 @@ namespace ElmeVia.Forms.MainForms
             try
             {
                 MonitoringForm monitoringForm = new MonitoringForm();
-                // Slaves are never removed, so their count gives a new name. MonitoringForm hides
-                // Name behind its grid column, so it is set through Control.
-                ((Control)monitoringForm).Name = "Monitoring" + (MainProgram.monitoringSlaves.Count + 1);
-                monitoringForm.Text = ((Control)monitoringForm).Name;
+                // Slaves are never removed, so their count gives a new name.
+                monitoringForm.Name = "Monitoring" + (MainProgram.monitoringSlaves.Count + 1);
+                monitoringForm.Text = monitoringForm.Name;
                 monitoringForm.MdiParent = this;
                 MonitoringForm.MonitoringFormList.Add(monitoringForm);
                 MainProgram.monitoringSlaves.Add(new MonitoringSlave { name = monitoringForm.Text });
