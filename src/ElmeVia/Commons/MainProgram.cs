@@ -24,8 +24,8 @@ namespace ElmeVia.Commons
 		static object _locker = new object();
 		static int ThreadNumber = 0;
 
-		//@global
-		static GlobalFunctions @global = new GlobalFunctions();
+		//global
+		static GlobalFunctions global = new GlobalFunctions();
 		public static Thread thread1;
 		public static Thread thread2;
 		static Thread readThread, writeThread;
@@ -145,7 +145,7 @@ namespace ElmeVia.Commons
 			}
 			catch (Exception x)
 			{
-				@global.AlarmsLogTofile(x.ToString());
+				global.AlarmsLogTofile(x.ToString());
 			}
 			// The result is false if any step threw.
 			return statusConnection;
@@ -185,7 +185,7 @@ namespace ElmeVia.Commons
 			}
 			catch (Exception x)
 			{
-				@global.AlarmsLogTofile(x.ToString());
+				global.AlarmsLogTofile(x.ToString());
 			}
 
 			return statusDisconnection;
@@ -292,7 +292,7 @@ namespace ElmeVia.Commons
 				}
 				catch (Exception x)
 				{
-					@global.AlarmsLogTofile(x.ToString());
+					global.AlarmsLogTofile(x.ToString());
 				}
 			}
 		}
@@ -409,7 +409,7 @@ namespace ElmeVia.Commons
 				}
 				catch (Exception x)
 				{
-					@global.AlarmsLogTofile(x.ToString());
+					global.AlarmsLogTofile(x.ToString());
 				}
 			}
 		}
@@ -439,7 +439,7 @@ namespace ElmeVia.Commons
 			}
 			catch (Exception x)
 			{
-				@global.AlarmsLogTofile(x.ToString());
+				global.AlarmsLogTofile(x.ToString());
 			}
 
 		}
@@ -464,7 +464,7 @@ namespace ElmeVia.Commons
 			}
 			catch (Exception x)
 			{
-				@global.AlarmsLogTofile(x.ToString());
+				global.AlarmsLogTofile(x.ToString());
 			}
 		}
 		#endregion
@@ -482,7 +482,7 @@ namespace ElmeVia.Commons
 			}
 			catch (Exception x)
 			{
-				@global.AlarmsLogTofile(x.ToString());
+				global.AlarmsLogTofile(x.ToString());
 
 			}
 		}
@@ -533,7 +533,7 @@ namespace ElmeVia.Commons
 			}
 			catch (Exception x)
 			{
-				@global.AlarmsLogTofile(x.ToString());
+				global.AlarmsLogTofile(x.ToString());
 			}
 		}
 		#endregion
@@ -564,7 +564,7 @@ namespace ElmeVia.Commons
 			catch (Exception x)
 			{
 
-				@global.AlarmsLogTofile(x.ToString());
+				global.AlarmsLogTofile(x.ToString());
 			}
 		}
 		#endregion
@@ -600,7 +600,7 @@ namespace ElmeVia.Commons
 			}
 			catch (Exception x)
 			{
-				@global.AlarmsLogTofile(x.ToString());
+				global.AlarmsLogTofile(x.ToString());
 			}
 		}
 		#endregion
@@ -855,7 +855,7 @@ namespace ElmeVia.Commons
 			catch (Exception x)
 			{
 
-				@global.AlarmsLogTofile(x.ToString());
+				global.AlarmsLogTofile(x.ToString());
 				result = "";
 			}
 			return result;
@@ -1113,7 +1113,7 @@ namespace ElmeVia.Commons
 			catch (Exception x)
 			{
 
-				@global.AlarmsLogTofile(x.ToString());
+				global.AlarmsLogTofile(x.ToString());
 			}
 		}
 
@@ -1186,7 +1186,7 @@ namespace ElmeVia.Commons
 			}
 			catch (Exception x)
 			{
-				@global.AlarmsLogTofile(DateTime.Now.ToString() + " : SendData // " + x.Message);
+				global.AlarmsLogTofile(DateTime.Now.ToString() + " : SendData // " + x.Message);
 			}
 		}
 		private static void UpdateReceiveData(object sender)
@@ -1206,7 +1206,7 @@ namespace ElmeVia.Commons
 			}
 			catch (Exception x)
 			{
-				@global.AlarmsLogTofile(DateTime.Now.ToString() + " : ReciveData // " + x.Message);
+				global.AlarmsLogTofile(DateTime.Now.ToString() + " : ReciveData // " + x.Message);
 			}
 		}
 
@@ -1236,7 +1236,7 @@ namespace ElmeVia.Commons
 			}
 			catch (Exception x)
 			{
-				@global.AlarmsLogTofile(DateTime.Now.ToString() + " : SendReciveDataChanged // " + x.Message);
+				global.AlarmsLogTofile(DateTime.Now.ToString() + " : SendReciveDataChanged // " + x.Message);
 			}
 		}
 
