@@ -662,16 +662,14 @@ namespace ElmeVia.Commons
 						fibase = 16;
 						// Hex output is lowercase and not padded. Example: 255 gives "ff", and -1
 						// gives the two's-complement "ffffffff".
-						string tmpStrHax = Convert.ToString(intNew, fibase);
-						result = tmpStrHax;
+						result = Convert.ToString(intNew, fibase);
 						break;
 					//Binary data from Decimal
 					case "Binary":
 						intNew = int.Parse(Rval);
 						fibase = 2;
 						// Example: 5 gives "101".
-						string tmpStrBinary = Convert.ToString(intNew, fibase);
-						result = tmpStrBinary;
+						result = Convert.ToString(intNew, fibase);
 						break;
 					//Int32
 					case "Long AB CD":

@@ -66,15 +66,13 @@ namespace ElmeVia.Forms
                     }
                     else
                     {
-                        string temp = txValue[i];
-
-                        if (!(temp.Length < 2))
+                        if (!(txValue[i].Length < 2))
                         {
-                            tx = tx + temp + " ";
+                            tx = tx + txValue[i] + " ";
                         }
                         else
                         {
-                            tx = tx + "0" + temp + " ";
+                            tx = tx + "0" + txValue[i] + " ";
                         }
                     }
 
