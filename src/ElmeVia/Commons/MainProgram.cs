@@ -426,13 +426,13 @@ namespace ElmeVia.Commons
 				// One read thread polls every slave, so another starts only when none is left.
 				if (readThread == null || !readThread.IsAlive)
 				{
-					Thread thread1 = readThread = new Thread(ReadData);
+					readThread = new Thread(ReadData);
 					// The counter only makes thread names distinct. It is not incremented atomically.
-					thread1.Name = "Read Thread_" + ThreadNumber++;
+					readThread.Name = "Read Thread_" + ThreadNumber++;
 					// This is a foreground thread, so the process stays alive until isRunning turns
 					// false and the loop ends.
-					thread1.IsBackground = false;
-					thread1.Start();
+					readThread.IsBackground = false;
+					readThread.Start();
 				}
 
 				SendReciveDataChanged();
@@ -456,9 +456,9 @@ namespace ElmeVia.Commons
 				// One write thread serves every slave, as the read thread does.
 				if (writeThread == null || !writeThread.IsAlive)
 				{
-					Thread thread2 = writeThread = new Thread(WriteData);
-					thread2.IsBackground = false;
-					thread2.Start();
+					writeThread = new Thread(WriteData);
+					writeThread.IsBackground = false;
+					writeThread.Start();
 				}
 				SendReciveDataChanged();
 			}

@@ -83,7 +83,7 @@ namespace ElmeVia.Forms
             try
             {
                 int quantity = int.Parse(Quantity_txt.Text);
-                int scanRate = (int.Parse(ScanRate_txt.Text));
+                int scanRate = int.Parse(ScanRate_txt.Text);
                 int address = int.Parse(Address_txt.Text);
                 string function = Function_C_Box.SelectedItem.ToString();
                 int slaveId = int.Parse(SlaveID_txt.Text);
